@@ -553,14 +553,14 @@ namespace MakePulse1
 					pf3[1] = new PointF(dx-4*a, -2*d);
 					pf3[2] = new PointF(dx, 0);
 					pf3[3] = new PointF(xmax+1, 0);
-					p.Color = Color.Blue;
+					p.Color = Color.Red;
 					g.DrawLines(p, pf3);
 
 					pf3[0] = new PointF(xmin-1, 2*d);
 					pf3[1] = new PointF(-dx, 2*d);
 					pf3[2] = new PointF(4*a-dx, 0);
 					pf3[3] = new PointF(xmax+1, 0);
-					p.Color = Color.Red;
+					p.Color = Color.Blue;
 					g.DrawLines(p, pf3);
 				}
 			}
