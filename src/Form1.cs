@@ -96,15 +96,16 @@ namespace MakePulse1
 			labelMethod.Text = MenuItemMethod1.Text;
 			t = 0;
 			status = 0;
+			Form1_Resize(sender, e);
 		}
 
 		private void Form1_Resize(object sender, EventArgs e)
 		{
 			Refresh();
-			// Refresh repaints first, so scl is current when it is used here. This keeps the label
-			// just right of the x=0 line. At a width of 599, scl is about 7.49 and Left is about
-			// 226.
-			labelBound.Left= (int)(-xmin*scl + 2);
+			// scl is only recomputed on the next paint, so the label is placed from the picture
+			// box's new width. This keeps the label just right of the x=0 line. At a width of
+			// 599, scl is about 7.49 and Left is about 226.
+			labelBound.Left= (int)(-xmin*pictureBox1.Width/(xmax-xmin) + 2);
 		}
 
 		private void MenuItemMethod_Click(object sender, System.EventArgs e)

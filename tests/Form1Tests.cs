@@ -239,6 +239,22 @@ namespace MakePulse1.Tests
 		}
 
 		[Fact]
+		public void BoundaryLabelStaysRightOfZeroLineAfterResize()
+		{
+			using(Form1 form = Open())
+			{
+				PictureBox pic = Find<PictureBox>(form, "pictureBox1");
+				Label bound = Find<Label>(form, "labelBound");
+				Assert.False(bound.Bounds.IntersectsWith(Find<Button>(form, "buttonInit").Bounds));
+				foreach(int width in new[] { 0, 900, 500 })
+				{
+					if(width > 0) form.Width = width;
+					Assert.InRange(bound.Left, pic.Width*30/80 + 1, pic.Width*30/80 + 3);
+				}
+			}
+		}
+
+		[Fact]
 		public void QuitClosesWindow()
 		{
 			Form1 form = Open();
