@@ -231,8 +231,8 @@ namespace MakePulse1
 			g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			// The whole x range always fits the width. ymax is chosen so that y=0 is centred
 			// vertically. No flip is applied, so positive y is drawn downward.
-			scl = g.VisibleClipBounds.Width/(xmax-xmin);
-			ymax = g.VisibleClipBounds.Height/2/scl;
+			scl = pictureBox1.Width/(xmax-xmin);
+			ymax = pictureBox1.Height/2f/scl;
 			ymin = -ymax;
 			g.ScaleTransform(scl,scl);
 			g.TranslateTransform(-xmin, -ymin);

@@ -62,15 +62,21 @@ namespace MakePulse1.Tests
 		}
 
 		/// <summary>
-		/// Renders pictureBox1 and tells whether a pixel within 2 pixels of the world point (x, y)
-		/// has the colour that the test asks for.
+		/// Renders pictureBox1, or repaints only its part as after a menu closes over it, and tells
+		/// whether a pixel within 2 pixels of the world point (x, y) has the colour that the test
+		/// asks for.
 		/// </summary>
-		static bool At(Form1 form, float x, float y, Func<Color, bool> colour)
+		static bool At(Form1 form, float x, float y, Func<Color, bool> colour, Rectangle part = default(Rectangle))
 		{
 			PictureBox pic = Find<PictureBox>(form, "pictureBox1");
 			using(Bitmap bmp = new Bitmap(pic.Width, pic.Height))
 			{
-				pic.DrawToBitmap(bmp, new Rectangle(0, 0, pic.Width, pic.Height));
+				if(part.IsEmpty) pic.DrawToBitmap(bmp, new Rectangle(0, 0, pic.Width, pic.Height));
+				else using(Graphics g = Graphics.FromImage(bmp))
+				{
+					g.SetClip(part);
+					typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pic, new object[] { new PaintEventArgs(g, part) });
+				}
 				float scl = pic.Width/80f;
 				int px = (int)Math.Round((x + 30)*scl), py = (int)Math.Round(y*scl + pic.Height/2f);
 				for(int i = px - 2; i <= px + 2; i++)
@@ -104,6 +110,9 @@ namespace MakePulse1.Tests
 				Assert.False(At(form, 10, 5, Grey));
 				Assert.True(At(form, 10, 8.5f, Red));
 				Assert.True(At(form, 20, 1.8f, Red));
+				Rectangle part = new Rectangle(0, 0, form.ClientSize.Width/2, form.ClientSize.Height/2);
+				Assert.True(At(form, 0, -15, Grey, part));
+				Assert.True(At(form, -5, -15, Cyan, part));
 			}
 		}
 
