@@ -265,6 +265,7 @@ namespace MakePulse1
 			else if(method==3) DrawWave3(g);
 			else DrawWave4(g);
 
+			p.Dispose();
 		}
 
 		/// <summary>
@@ -345,6 +346,7 @@ namespace MakePulse1
 				g.DrawLines(p, pf);
 
 			}
+			p.Dispose();
 		}
 
 		/// <summary>
@@ -446,6 +448,7 @@ namespace MakePulse1
 					g.DrawLines(p, pf);
 				}
 			}
+			p.Dispose();
 		}
 
 		/// <summary>
@@ -507,6 +510,7 @@ namespace MakePulse1
 				g.DrawLines(p, pf);
 
 			}
+			p.Dispose();
 		}
 
 		
@@ -602,6 +606,7 @@ namespace MakePulse1
 				g.DrawLines(p, pf);
 
 			}
+			p.Dispose();
 		}
 
 		/// <summary>
