@@ -110,7 +110,8 @@ namespace MakePulse1.Tests
 				Assert.False(At(form, 10, 5, Grey));
 				Assert.True(At(form, 10, 8.5f, Red));
 				Assert.True(At(form, 20, 1.8f, Red));
-				Rectangle part = new Rectangle(0, 0, form.ClientSize.Width/2, form.ClientSize.Height/2);
+				PictureBox pic = Find<PictureBox>(form, "pictureBox1");
+				Rectangle part = new Rectangle(0, 0, pic.Width/2, pic.Height/2);
 				Assert.True(At(form, 0, -15, Grey, part));
 				Assert.True(At(form, -5, -15, Cyan, part));
 			}
