@@ -129,10 +129,9 @@ namespace MakePulse1.Tests
 				Click(form, "buttonExe");
 				Tick(form, 50);
 				Click(form, item);
-				ToolStripMenuItem chosen = Item(form, item);
 				for(int m = 1; m <= 4; m++)
 					Assert.Equal("MenuItemMethod" + m == item, Item(form, "MenuItemMethod" + m).Checked);
-				Assert.Equal(chosen.Text, Find<Label>(form, "labelMethod").Text);
+				Assert.Equal(Item(form, item).Text, Find<Label>(form, "labelMethod").Text);
 				Assert.Equal(bound, Find<Label>(form, "labelBound").Text);
 				Assert.Equal("スタート", Find<Button>(form, "buttonExe").Text);
 				Assert.True(Find<Button>(form, "buttonExe").Enabled);
